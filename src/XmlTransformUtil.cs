@@ -27,11 +27,10 @@ public class XmlTransformUtil
             XPathDocument doc = new XPathDocument(sXmlPath);
             XslTransform xslt = new XslTransform();
             xslt.Load(sXslPath);
-            XmlTextWriter htmlWriter = new XmlTextWriter(sHtmlPath, null);
+            using XmlTextWriter htmlWriter = new XmlTextWriter(sHtmlPath, null);
             // The null argument passes no XSLT parameters. XmlTextWriter was created with a null
             // encoding, so it writes UTF-8.
             xslt.Transform(doc, null, htmlWriter);
-            // If Load or Transform throws, this line is skipped and the writer is not closed.
             htmlWriter.Close();
         }
         catch (Exception e)
