@@ -35,8 +35,9 @@ public class XmlTransformUtil
         }
         catch (Exception e)
         {
-            // The catch covers every failure, so the process still ends normally.
+            // The catch covers every failure; the process ends normally with exit code 1.
             Console.WriteLine("Error: {0}", e.ToString());
+            Environment.ExitCode = 1;
         }
     }
 

@@ -11,7 +11,7 @@ echo "$x\"item\">[<xsl:value-of select=\".\"/>]</xsl:template></xsl:stylesheet>"
 echo "$x\"/\"><r>antes<b/><xsl:message terminate=\"yes\"/></r></xsl:template></xsl:stylesheet>" > stop.xsl
 check transform "$(run in.xml ok.xsl out)|$(cat out)" "|[uno][dos]"
 check usage "$(run in.xml)" "Uso: ParserXSL <fichero xml> <fichero xsl> <fichero transformado>"
-o=$(run no.xml ok.xsl out); check missing "${o:0:38}|$?" "Error: System.IO.FileNotFoundException|0"
+o=$(run no.xml ok.xsl out); check missing "${o:0:38}|$?" "Error: System.IO.FileNotFoundException|1"
 o=$(run in.xml stop.xsl out); check stop "${o:0:6}|$(cat out)" "Error:|<r>antes<b /></r>"
 echo "$p passed, $f failed"
 [ $f = 0 ]
